@@ -63,8 +63,6 @@ public partial class GameManager : MonoBehaviour
     public static bool sameCharacter = false;
 
 
-    public InterstitialAd interstitial;
-
 
 
     public void RequestInterstitial()
