@@ -82,7 +82,8 @@ public static class Program
             else if (o.GetComponent<PlayerController>() != null || o.GetComponent<EnemyController>() != null)
             {
                 var sprite = o.GetComponent<SpriteRenderer>();
-                Console.WriteLine("fighter " + o.name + " at " + (Vector2)o.transform.position + (sprite != null && sprite.color.r < 1 ? " grey" : ""));
+                Console.WriteLine("fighter " + o.name + " at " + (Vector2)o.transform.position + " " + o.GetComponent<Animator>().stateName
+                    + (sprite != null && sprite.color.r < 1 ? " grey" : ""));
             }
             else if (o.name.EndsWith("(Clone)")) Console.WriteLine(o.name + " at " + (Vector2)o.transform.position);
         }

@@ -201,7 +201,7 @@ public static class Scenes
         var kameha = Shot("heroKameha", prefabs, 0.4f);
         kameha.tag = "HKameha";
         var beam = kameha.AddComponent<KamehaController>();
-        beam.startTimeBetweenSpawns = 0.05f;
+        beam.startTimeBetweenSpawns = 0.1f;
         beam.kamehaEcho = Prefab("heroKamehaEcho", prefabs);
         beam.kamehaEcho.AddComponent<KamehaEchoController>();
         beam.kamehaStart = Effect("heroKamehaStart", prefabs);
@@ -240,7 +240,7 @@ public static class Scenes
         var kameha = Shot("enemyKameha", prefabs, 0.4f);
         kameha.tag = "EKameha";
         var beam = kameha.AddComponent<EnemyKamehaController>();
-        beam.startTimeBetweenSpawns = 0.05f;
+        beam.startTimeBetweenSpawns = 0.1f;
         beam.kamehaEcho = Prefab("enemyKamehaEcho", prefabs);
         beam.kamehaEcho.AddComponent<KamehaEchoControllerE>();
         beam.kamehaStart = Effect("enemyKamehaStart", prefabs);

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -17,9 +18,22 @@ public sealed class Session : IDisposable
     readonly StringWriter output = new StringWriter();
     readonly TextWriter console = Console.Out;
 
+    // The game's static fields as a new process has them, read before any session changes them.
+    static readonly (FieldInfo field, object value)[] initialStatics = typeof(GameManager).Assembly.GetTypes()
+        .SelectMany(t => t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+        .Where(f => !f.IsLiteral && !f.IsInitOnly)
+        .Select(f => (f, f.GetValue(null) is Array a ? a.Clone() : f.GetValue(null)))
+        .ToArray();
+
+    readonly int seed;
+
     /// <summary>Starts the program, with a prefs file holding these "key=value" lines if any.</summary>
-    public Session(params string[] prefs)
+    public Session(params string[] prefs) : this(1, prefs) { }
+
+    /// <summary>The seed fixes the opponent's random choices.</summary>
+    public Session(int seed, params string[] prefs)
     {
+        this.seed = seed;
         if (prefs.Length > 0) File.WriteAllLines(PrefsFile, prefs);
         Console.SetOut(output);
         Restart();
@@ -28,8 +42,8 @@ public sealed class Session : IDisposable
     /// <summary>Starts the program again on the same prefs file.</summary>
     public void Restart()
     {
-        foreach (var type in typeof(GameManager).Assembly.GetTypes()) type.TypeInitializer?.Invoke(null, null);
-        UnityEngine.Random.InitState(1);
+        foreach (var (field, value) in initialStatics) field.SetValue(null, value is Array a ? a.Clone() : value);
+        UnityEngine.Random.InitState(seed);
         Program.Open(PrefsFile);
     }
 
@@ -48,6 +62,16 @@ public sealed class Session : IDisposable
     public GameManager Game => Engine.AllObjects().Select(o => o.GetComponent<GameManager>()).First(g => g != null);
 
     public GameObject Find(string name) => Engine.AllObjects().First(o => o.name == name);
+
+    /// <summary>The fighter on screen with this script.</summary>
+    public GameObject Fighter<T>() where T : class => Engine.AllObjects().First(o => o.activeInHierarchy && o.GetComponent<T>() != null);
+
+    public float HeroX => Fighter<PlayerController>().transform.position.x;
+
+    public float EnemyX => Fighter<EnemyController>().transform.position.x;
+
+    /// <summary>Active copies of a prefab.</summary>
+    public int Count(string prefab) => Engine.AllObjects().Count(o => o.activeInHierarchy && o.name == prefab + "(Clone)");
 
     public string Prefs => File.Exists(PrefsFile) ? File.ReadAllText(PrefsFile) : "";
 
