@@ -36,11 +36,36 @@ public static class Scenes
         new GameObject("LoadingManager").AddComponent<LoadingManager>().slider = slider;
     }
 
+    // The prefabs: children of an inactive holder, so they take no part in frames.
+    static GameObject prefabs, heroBullet, heroKameha, heroHurt, enemyBullet, enemyKameha, enemyHurt;
+
     /// <summary>Scene 1: the game.</summary>
     public static void BuildGame()
     {
-        var prefabs = new GameObject("prefabs");
+        prefabs = new GameObject("prefabs");
         prefabs.SetActive(false);
+        heroBullet = Shot("heroBullet", 0.2f);
+        heroBullet.AddComponent<BulletController>();
+        heroKameha = Shot("heroKameha", 0.4f);
+        heroKameha.tag = "HKameha";
+        var beam = heroKameha.AddComponent<KamehaController>();
+        beam.startTimeBetweenSpawns = 0.1f;
+        beam.kamehaEcho = Prefab("heroKamehaEcho");
+        beam.kamehaEcho.AddComponent<KamehaEchoController>();
+        beam.kamehaStart = Effect("heroKamehaStart");
+        heroHurt = Effect("heroHurt");
+
+        enemyBullet = Shot("enemyBullet", 0.2f);
+        enemyBullet.AddComponent<EnemyBulletController>();
+        enemyKameha = Shot("enemyKameha", 0.4f);
+        enemyKameha.tag = "EKameha";
+        var enemyBeam = enemyKameha.AddComponent<EnemyKamehaController>();
+        enemyBeam.startTimeBetweenSpawns = 0.1f;
+        enemyBeam.kamehaEcho = Prefab("enemyKamehaEcho");
+        enemyBeam.kamehaEcho.AddComponent<KamehaEchoControllerE>();
+        enemyBeam.kamehaStart = Effect("enemyKamehaStart");
+        enemyHurt = Effect("enemyHurt");
+
         var gm = new GameObject("GameManager").AddComponent<GameManager>();
         var objects = new System.Collections.Generic.Dictionary<string, GameObject>();
 
@@ -51,7 +76,7 @@ public static class Scenes
             GameObject go;
             if (t == typeof(GameObject))
             {
-                go = HeroForm.IsMatch(name) ? Hero(name, prefabs) : Opponent.IsMatch(name) ? Enemy(name, prefabs) : new GameObject(name);
+                go = HeroForm.IsMatch(name) ? Hero(name) : Opponent.IsMatch(name) ? Enemy(name) : new GameObject(name);
                 if (name.EndsWith("Button")) go.AddComponent<Button>();
                 field.SetValue(gm, go);
             }
@@ -65,23 +90,21 @@ public static class Scenes
             objects[name] = go;
         }
 
+        foreach (var (name, go) in objects)
+        {
+            var m = Regex.Match(name, "^lvlSButton(\\d+)(Text|Lock)$");
+            string parent = m.Success ? "levelSButton" + m.Groups[1].Value : Layout.FirstOrDefault(l => l.children.IsMatch(name)).parent;
+            if (parent != null) go.transform.SetParent(objects[parent].transform);
+        }
+
         // The shop's own buttons, which GameManager has no field for.
         string[] fighters = { "goku", "gohan", "trunks", "vegeta", "black" };
         for (int i = 0; i < fighters.Length; i++)
         {
             int character = i + 1;
-            objects[fighters[i] + "Button"] = Clickable(fighters[i] + "Button", () => gm.SelectChangeChar(character));
+            Clickable(fighters[i] + "Button", () => gm.SelectChangeChar(character)).transform.SetParent(objects["shopScreen"].transform);
         }
-        objects["closeButton"] = Clickable("closeButton", gm.CloseShopScreen);
-
-        foreach (var (name, go) in objects)
-        {
-            var m = Regex.Match(name, "^lvlSButton(\\d+)(Text|Lock)$");
-            string parent = m.Success ? "levelSButton" + m.Groups[1].Value
-                : name.EndsWith("Button") && fighters.Contains(name.Replace("Button", "")) || name == "closeButton" ? "shopScreen"
-                : Layout.FirstOrDefault(l => l.children.IsMatch(name)).parent;
-            if (parent != null) go.transform.SetParent(objects[parent].transform);
-        }
+        Clickable("closeButton", gm.CloseShopScreen).transform.SetParent(objects["shopScreen"].transform);
 
         // The scene's OnClick entries.
         for (int n = 1; n <= 21; n++)
@@ -105,11 +128,11 @@ public static class Scenes
             objects[hidden].SetActive(false);
 
         var spawner = new GameObject("SpawnCoins").AddComponent<SpawnCoins>();
-        spawner.smallCoin = Pickup("smallCoin", prefabs);
-        spawner.smallBlueGem = Pickup("smallBlueGem", prefabs);
-        spawner.smallRedGem = Pickup("smallRedGem", prefabs);
-        spawner.smallPurpleGem = Pickup("smallPurpleGem", prefabs);
-        spawner.smallGreenGem = Pickup("smallGreenGem", prefabs);
+        spawner.smallCoin = Pickup("smallCoin");
+        spawner.smallBlueGem = Pickup("smallBlueGem");
+        spawner.smallRedGem = Pickup("smallRedGem");
+        spawner.smallPurpleGem = Pickup("smallPurpleGem");
+        spawner.smallGreenGem = Pickup("smallGreenGem");
         spawner.coinSpawnPosition = Child(spawner.gameObject, "coinSpawnPosition", 0, -1.06f);
 
         // The mouse target: a marker and one box surface in front of the camera.
@@ -152,7 +175,7 @@ public static class Scenes
         return box;
     }
 
-    static GameObject Prefab(string name, GameObject prefabs, float seconds = 0)
+    static GameObject Prefab(string name, float seconds = 0)
     {
         var go = new GameObject(name);
         go.transform.SetParent(prefabs.transform);
@@ -164,26 +187,26 @@ public static class Scenes
         return go;
     }
 
-    static GameObject Effect(string name, GameObject prefabs) => Prefab(name, prefabs, 0.5f);
+    static GameObject Effect(string name) => Prefab(name, 0.5f);
 
-    static GameObject Shot(string name, GameObject prefabs, float width)
+    static GameObject Shot(string name, float width)
     {
-        var shot = Prefab(name, prefabs);
+        var shot = Prefab(name);
         shot.AddComponent<Rigidbody2D>();
         Box(shot, width, 0.3f, true);
         return shot;
     }
 
-    static GameObject Pickup(string name, GameObject prefabs)
+    static GameObject Pickup(string name)
     {
-        var pickup = Prefab(name, prefabs);
+        var pickup = Prefab(name);
         Box(pickup, 0.4f, 0.4f, true);
-        pickup.AddComponent<CoinController>().coinEffect = Effect(name + "Effect", prefabs);
+        pickup.AddComponent<CoinController>().coinEffect = Effect(name + "Effect");
         return pickup;
     }
 
     /// <summary>A hero form: it moves, punches with a hitbox and shoots from two start points.</summary>
-    static GameObject Hero(string name, GameObject prefabs)
+    static GameObject Hero(string name)
     {
         var hero = new GameObject(name) { tag = "Hero" };
         hero.transform.position = new Vector3(-1.299f, -1.06f, 0);
@@ -196,29 +219,19 @@ public static class Scenes
         animator.AddState("heroIdle", 0, new StateMachineBehaviour[0]);
         animator.AddState("heroAttack", 0.2f, new StateMachineBehaviour[0], hitbox);
 
-        var bullet = Shot("heroBullet", prefabs, 0.2f);
-        bullet.AddComponent<BulletController>();
-        var kameha = Shot("heroKameha", prefabs, 0.4f);
-        kameha.tag = "HKameha";
-        var beam = kameha.AddComponent<KamehaController>();
-        beam.startTimeBetweenSpawns = 0.1f;
-        beam.kamehaEcho = Prefab("heroKamehaEcho", prefabs);
-        beam.kamehaEcho.AddComponent<KamehaEchoController>();
-        beam.kamehaStart = Effect("heroKamehaStart", prefabs);
-
         var controller = hero.AddComponent<PlayerController>();
         controller.bulletStart = Child(hero, "bulletStart", 0.5f, 0).transform;
         controller.kamehaStart = Child(hero, "kamehaStart", 0.5f, 0).transform;
-        controller.bullet = bullet;
-        controller.kameha = kameha;
+        controller.bullet = heroBullet;
+        controller.kameha = heroKameha;
         controller.heroTransformSet = hero.transform;
-        controller.hurtEffect = Effect("heroHurt", prefabs);
+        controller.hurtEffect = heroHurt;
         hero.SetActive(false);
         return hero;
     }
 
-    /// <summary>An opponent, its state machine and its shots.</summary>
-    static GameObject Enemy(string name, GameObject prefabs)
+    /// <summary>An opponent and its state machine.</summary>
+    static GameObject Enemy(string name)
     {
         var enemy = new GameObject(name) { tag = "Enemy" };
         enemy.transform.position = new Vector3(1.299f, -1.06f, 0);
@@ -235,25 +248,15 @@ public static class Scenes
         animator.AddState("kameha", 0.5f, new StateMachineBehaviour[] { new KamehaBehavior() });
         animator.AddState("flyback", 0, new StateMachineBehaviour[0]);
 
-        var bullet = Shot("enemyBullet", prefabs, 0.2f);
-        bullet.AddComponent<EnemyBulletController>();
-        var kameha = Shot("enemyKameha", prefabs, 0.4f);
-        kameha.tag = "EKameha";
-        var beam = kameha.AddComponent<EnemyKamehaController>();
-        beam.startTimeBetweenSpawns = 0.1f;
-        beam.kamehaEcho = Prefab("enemyKamehaEcho", prefabs);
-        beam.kamehaEcho.AddComponent<KamehaEchoControllerE>();
-        beam.kamehaStart = Effect("enemyKamehaStart", prefabs);
-
         var controller = enemy.AddComponent<EnemyController>();
-        controller.bulletObjectSet = bullet;
-        controller.kamehaObjectSet = kameha;
+        controller.bulletObjectSet = enemyBullet;
+        controller.kamehaObjectSet = enemyKameha;
         controller.eBulletStartSet = Child(enemy, "eBulletStart", -0.5f, 0);
         controller.eKamehaStartSet = Child(enemy, "eKamehaStart", -0.5f, 0);
         controller.bulletStartSet = controller.eBulletStartSet.transform;
         controller.kamehaStartSet = controller.eKamehaStartSet.transform;
         controller.enemyObjectSet = enemy;
-        controller.enemyHurtEffect = Effect("enemyHurt", prefabs);
+        controller.enemyHurtEffect = enemyHurt;
         enemy.SetActive(false);
         return enemy;
     }
