@@ -23,8 +23,7 @@ namespace UnityEngine
     /// </summary>
     public sealed class Animator : Behaviour
     {
-        /// <summary>host: a state of the scene's state machine.</summary>
-        public sealed class State
+        sealed class State
         {
             public string name;
             public float length;

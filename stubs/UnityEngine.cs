@@ -126,14 +126,13 @@ namespace UnityEngine
 
     public sealed class Transform : Component
     {
-        internal Transform parentTransform;
         internal readonly List<Transform> children = new List<Transform>();
 
         public Vector3 localPosition;
         public Vector3 localScale = new Vector3(1, 1, 1);
         public Quaternion rotation = Quaternion.identity;
 
-        public Transform parent => parentTransform;
+        public Transform parent { get; private set; }
 
         /// <summary>World position: a child follows its parent's position and scale.</summary>
         public Vector3 position
@@ -166,7 +165,7 @@ namespace UnityEngine
         public void SetParent(Transform newParent)
         {
             if (parent != null) parent.children.Remove(this); else Engine.roots.Remove(gameObject);
-            parentTransform = newParent;
+            parent = newParent;
             if (parent != null) parent.children.Add(this); else Engine.roots.Add(gameObject);
         }
     }
@@ -338,24 +337,16 @@ namespace UnityEngine
     /// <summary>A box around its object's position.</summary>
     public class Collider2D : Behaviour
     {
-        /// <summary>host: the box.</summary>
-        public Vector2 size = new Vector2(1, 1), offset;
+        /// <summary>host: the box's size.</summary>
+        public Vector2 size = new Vector2(1, 1);
         public bool isTrigger;
 
         internal bool Overlaps(Collider2D other)
         {
-            Box(out float ax, out float ay, out float aw, out float ah);
-            other.Box(out float bx, out float by, out float bw, out float bh);
-            return Math.Abs(ax - bx) * 2 < aw + bw && Math.Abs(ay - by) * 2 < ah + bh;
-        }
-
-        void Box(out float x, out float y, out float w, out float h)
-        {
-            Vector3 p = transform.position, s = transform.lossyScale;
-            x = p.x + offset.x * s.x;
-            y = p.y + offset.y * s.y;
-            w = size.x * Math.Abs(s.x);
-            h = size.y * Math.Abs(s.y);
+            Vector3 a = transform.position, b = other.transform.position;
+            Vector3 sa = transform.lossyScale, sb = other.transform.lossyScale;
+            return Math.Abs(a.x - b.x) * 2 < size.x * Math.Abs(sa.x) + other.size.x * Math.Abs(sb.x)
+                && Math.Abs(a.y - b.y) * 2 < size.y * Math.Abs(sa.y) + other.size.y * Math.Abs(sb.y);
         }
     }
 
