@@ -115,7 +115,10 @@ public class FightTests
     {
         using var s = Level();
         GameManager.enemyLife = 10;
-        var end = s.Do("press G", "wait 0.5", "show");
+        // The hero turns away once the bullet is out; the next level turns him back to the enemy.
+        s.Do("press G", "hold LeftArrow", "wait 0.05", "release LeftArrow", "hold LeftArrow", "wait 0.05", "release LeftArrow");
+        var end = s.Do("wait 0.4", "show");
+        Assert.Equal(-1, s.Fighter<PlayerController>().transform.localScale.x);
         Assert.Contains("text gameOverText: Level Complete!", end);
         Assert.DoesNotContain("continueButton", end);
         Assert.Contains("levelsunlocked=2", s.Prefs);
@@ -132,7 +135,9 @@ public class FightTests
         Assert.Contains("button levelSButton2: open", board);
         s.Do("click levelSButton2");
         Assert.Equal((100, 100), (GameManager.playerLife, GameManager.enemyLife));
-        s.Do("wait 1.5");
+        s.Do("press G", "wait 1.5");
+        Assert.Equal(1, s.Fighter<PlayerController>().transform.localScale.x);
+        Assert.True(GameManager.enemyLife < 100);
         Assert.NotEqual(1.299f, s.EnemyX);
     }
 
