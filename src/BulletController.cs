@@ -22,7 +22,7 @@ public class BulletController : MonoBehaviour
         destroyBullet = false;
 
         // Direction is read once at spawn, as for the beam.
-        if (!PlayerController.playerFaceLeft)
+        if (!PlayerController.playerFaceRight)
         {
             transform.localScale = new Vector3(-1, 1, 1);
             bulletSpeed = -bulletSpeed;

@@ -147,7 +147,7 @@ public class EnemyController : MonoBehaviour
             {
                 flyTimeElapsed -= Time.deltaTime;
 
-                if (PlayerController.playerFaceLeft)
+                if (PlayerController.playerFaceRight)
                 {
                     // Direction is latched on the first frame, so turning the hero mid-flight does
                     // not change it. flyDirectionLeft true moves toward +x.

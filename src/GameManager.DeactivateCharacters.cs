@@ -939,7 +939,7 @@ public partial class GameManager : MonoBehaviour
 
      // Facing is set back to this fixed value whatever direction the player ended the bout in.
      // This matches the scale reset above.
-     PlayerController.playerFaceLeft = true;
+     PlayerController.playerFaceRight = true;
      // Raising this flag makes the enemy controller set its fly direction again before the next
      // round.
      EnemyController.setFlyDirection = true;

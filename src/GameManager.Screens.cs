@@ -111,7 +111,7 @@ public partial class GameManager : MonoBehaviour
 		EnemyBulletController.destroyEBullet = true;	//attackE
 		CoinController.destroyCoin = true;
 		DestroyParticles.destroyParticles = true;
-		PlayerController.playerFaceLeft = true;
+		PlayerController.playerFaceRight = true;
 		EnemyController.setFlyDirection = true;		//attackA
 
 		//Whole game resets

@@ -26,7 +26,7 @@ public class KamehaController : MonoBehaviour
 
         // Direction is read once at spawn: the sprite is mirrored and the speed negated, so later
         // turning does not steer the beam.
-        if (!PlayerController.playerFaceLeft)
+        if (!PlayerController.playerFaceRight)
         {
             transform.localScale = new Vector3(-1, 1, 1);
             kamehaSpeed = -kamehaSpeed;
@@ -47,7 +47,7 @@ public class KamehaController : MonoBehaviour
 
                 // After the start effect is placed, the beam jumps 0.3 units in its direction of
                 // travel.
-                if (!PlayerController.playerFaceLeft)
+                if (!PlayerController.playerFaceRight)
                 {
                     transform.position = new Vector3(transform.position.x - 0.3f, transform.position.y, transform.position.z);
                 } else

@@ -23,7 +23,7 @@ public class PlayerController : MonoBehaviour
     /// Set true when moving with positive input and scale x of 1. The beam reads it to choose its
     /// direction.
     /// </summary>
-    public static bool playerFaceLeft = true;
+    public static bool playerFaceRight = true;
 
     public Transform bulletStart;
 
@@ -254,11 +254,11 @@ public class PlayerController : MonoBehaviour
         if (horizontalInput > 0f)
         {
             transform.localScale = new Vector3(1f, 1f, 1f);
-            playerFaceLeft = true;
+            playerFaceRight = true;
         } else if (horizontalInput < 0f)
         {
             transform.localScale = new Vector3(-1f, 1f, 1f);
-            playerFaceLeft = false;
+            playerFaceRight = false;
         }
 
         if (horizontalInput != 0f)
@@ -427,7 +427,7 @@ public class PlayerController : MonoBehaviour
                 // The hero turns toward the enemy and is pushed away from it.
                 if (enemyTransform.position.x < transform.position.x)
                 {
-                    playerFaceLeft = false;
+                    playerFaceRight = false;
                     transform.localScale = new Vector3(-1, 1, 1);
                     if (!isDeathFly)
                     {
@@ -441,7 +441,7 @@ public class PlayerController : MonoBehaviour
                 }
                 else
                 {
-                    playerFaceLeft = true;
+                    playerFaceRight = true;
                     transform.localScale = new Vector3(1, 1, 1);
                     if (!isDeathFly)
                     {
