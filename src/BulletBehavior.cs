@@ -11,9 +11,9 @@ public class BulletBehavior : StateMachineBehaviour
         {
             // The first entry after a fly-back only fires if attackAfterFlyBack is not 1. That
             // value is 1 or 2, and it is forced to 2 when the enemy reaches the arena edge.
-            if (GameManager.setAttackAFlyBack)
+            if (GameManager.setAttackAfterFlyBack)
             {
-                GameManager.setAttackAFlyBack = false;
+                GameManager.setAttackAfterFlyBack = false;
                 if (GameManager.attackAfterFlyBack == 1)
                 {
                     

@@ -123,7 +123,7 @@ public class EnemyController : MonoBehaviour
                 enemyAnimator.SetBool("flyback", true);
                 flyTimeElapsed = 0.75f;
                 setFlyVars = false;
-                GameManager.setAttackAFlyBack = true;
+                GameManager.setAttackAfterFlyBack = true;
                 // Random.Range(1f, 2f) rounded gives 1 below 1.5 and 2 from 1.5 up, roughly even
                 // odds. A 1 makes BulletBehavior skip the next bullet.
                 GameManager.attackAfterFlyBack = Mathf.RoundToInt(Random.Range(1f, 2f));

@@ -919,7 +919,7 @@ public partial class GameManager : MonoBehaviour
      enemyCanMove = true;
      // This knock-back flag is cleared together with the others so it cannot carry into the next
      // round.
-     setAttackAFlyBack = false;
+     setAttackAfterFlyBack = false;
      
 
      // These static flags are only raised here. The beam, bullet, coin and particle controllers

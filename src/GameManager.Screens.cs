@@ -104,7 +104,7 @@ public partial class GameManager : MonoBehaviour
 		playerCanMove = true; //for next game board.
 		enemyFlyback = false;	//for next game board (not playerFlyback)
 		enemyCanMove = true;	//for next game board.
-		setAttackAFlyBack = false;		//For next board
+		setAttackAfterFlyBack = false;		//For next board
 		KamehaController.kamehaDestroyed = true;		//Needs to be re-initialized for next game board.
 		BulletController.destroyBullet = true;	//attackA
 		EnemyKamehaController.kamehaEDestroyed = true;

@@ -13,7 +13,7 @@ public partial class GameManager : MonoBehaviour {
 
     public static int attackAfterFlyBack;
 
-    public static bool setAttackAFlyBack;
+    public static bool setAttackAfterFlyBack;
 
     // LEVEL SELECT BUTTONS 1-21
     public Button levelSButton1;
