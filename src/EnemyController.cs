@@ -34,7 +34,7 @@ public class EnemyController : MonoBehaviour
 
     private float flyTimeElapsed;
 
-    public static bool setFlyVars, flyDirectionLeft;
+    public static bool setFlyVars, flyDirectionRight;
     public static bool setFlyDirection = true;
 
     public GameObject enemyHurtEffect;
@@ -150,14 +150,14 @@ public class EnemyController : MonoBehaviour
                 if (PlayerController.playerFaceRight)
                 {
                     // Direction is latched on the first frame, so turning the hero mid-flight does
-                    // not change it. flyDirectionLeft true moves toward +x.
+                    // not change it.
                     if (setFlyDirection)
                     {
-                        flyDirectionLeft = true;
+                        flyDirectionRight = true;
                         setFlyDirection = false;
                     }
 
-                    if (flyDirectionLeft)
+                    if (flyDirectionRight)
                     {
                         transform.localScale = new Vector3(1, 1, 1);
 
@@ -195,11 +195,11 @@ public class EnemyController : MonoBehaviour
                 {
                     if (setFlyDirection)
                     {
-                        flyDirectionLeft = false;
+                        flyDirectionRight = false;
                         setFlyDirection = false;
                     }
 
-                    if (flyDirectionLeft)
+                    if (flyDirectionRight)
                     {
                         transform.localScale = new Vector3(1, 1, 1);
 
