@@ -32,7 +32,7 @@ public class EnemyController : MonoBehaviour
     private bool setFlyBackX;
     private float flyBackX;
 
-    private float flyTimeElapsed;
+    private float flyTimeLeft;
 
     public static bool setFlyVars, flyDirectionRight;
     public static bool setFlyDirection = true;
@@ -121,7 +121,7 @@ public class EnemyController : MonoBehaviour
             {
                 GameManager.enemyCanMove = false;
                 enemyAnimator.SetBool("flyback", true);
-                flyTimeElapsed = 0.75f;
+                flyTimeLeft = 0.75f;
                 setFlyVars = false;
                 GameManager.setAttackAfterFlyBack = true;
                 // Random.Range(1f, 2f) rounded gives 1 below 1.5 and 2 from 1.5 up, roughly even
@@ -131,7 +131,7 @@ public class EnemyController : MonoBehaviour
 
             // While the hero's death fly lasts, the fly-back never ends. The timer keeps dropping,
             // but the enemy only turns and does not move.
-            if (flyTimeElapsed <= 0 && !PlayerController.isDeathFly)
+            if (flyTimeLeft <= 0 && !PlayerController.isDeathFly)
             {
                 enemyAnimator.SetBool("punch", false);
                 enemyAnimator.SetBool("bullet", false);
@@ -145,7 +145,7 @@ public class EnemyController : MonoBehaviour
             }
             else
             {
-                flyTimeElapsed -= Time.deltaTime;
+                flyTimeLeft -= Time.deltaTime;
 
                 if (PlayerController.playerFaceRight)
                 {

@@ -45,7 +45,7 @@ public class PlayerController : MonoBehaviour
 
     public static bool triplePunch;
 
-    private float heroFlyTimeElapsed;
+    private float heroFlyTimeLeft;
 
     public static bool heroSetFlyVars;
 
@@ -403,14 +403,14 @@ public class PlayerController : MonoBehaviour
             {
                 GameManager.playerCanMove = false;
                 heroAnimator.SetBool("heroFlyBack", true);
-                heroFlyTimeElapsed = 0.75f;
+                heroFlyTimeLeft = 0.75f;
                 heroSetFlyVars = false;
                 heroRigidBody.velocity = new Vector2(0, heroRigidBody.velocity.y);
             }
 
             // During a death fly the slide never ends and the hero does not move; only the facing
             // keeps updating.
-            if (heroFlyTimeElapsed <= 0 && !isDeathFly )
+            if (heroFlyTimeLeft <= 0 && !isDeathFly )
             {
                 heroAnimator.SetBool("heroAttack", false);
                 heroAnimator.SetBool("heroBullet", false);
@@ -422,7 +422,7 @@ public class PlayerController : MonoBehaviour
             }
             else
             {
-                heroFlyTimeElapsed -= Time.deltaTime;
+                heroFlyTimeLeft -= Time.deltaTime;
 
                 // The hero turns toward the enemy and is pushed away from it.
                 if (enemyTransform.position.x < transform.position.x)
