@@ -318,7 +318,7 @@ public class PlayerController : MonoBehaviour
             }
             else
             {
-                // The second press came too late, so line 599 starts a new chain from this press.
+                // The second press came too late, so the next block starts a new chain here.
                 firstPunch = false;
             }
         }
