@@ -74,7 +74,7 @@ public class EnemyController : MonoBehaviour
         }
         else
         {
-            spriteRend.color = new Color(255f / 255f, 255f / 255f, 255f / 255f, 255f / 255f);
+            spriteRend.color = Color.white;
         }
     }
 	

@@ -221,6 +221,8 @@ namespace UnityEngine
         public float r, g, b, a;
 
         public Color(float r, float g, float b, float a) { this.r = r; this.g = g; this.b = b; this.a = a; }
+
+        public static Color white => new Color(1f, 1f, 1f, 1f);
     }
 
     public static class Time
