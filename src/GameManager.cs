@@ -171,7 +171,7 @@ public partial class GameManager : MonoBehaviour {
         vegetaHSSJ4 = 31, vegetaHGod = 32, vegetaHBlue = 33, vegetaHPerfect = 34, vegetaHSign = 35, vegetaHUltra = 36, blackHBase = 37,
         blackHSSJ1 = 38, blackHSSJ2 = 39, blackHSSJ3 = 40, blackHSSJ4 = 41, blackHGod = 42, blackHRose = 43, blackHSign = 44, blackHUltra = 45;
 
-    // HERO CHARACTERS
+    // HERO CHARACTERS: the base forms fight, the upgraded forms are the shop's previews
     public GameObject gokuHeroBase, gokuHeroSSJ1, gokuHeroSSJ2, gokuHeroSSJ3, gokuHeroSSJ4, gokuHeroGod, gokuHeroBlue, gokuHeroSign, gokuHeroUltra;
 
     public GameObject gohanHeroBase, gohanHeroSSJ1, gohanHeroSSJ2, gohanHeroSSJ3, gohanHeroSSJ4, gohanHeroGod, gohanHeroBlue, gohanHeroSign, gohanHeroUltra;
@@ -182,7 +182,7 @@ public partial class GameManager : MonoBehaviour {
 
     public GameObject blackHeroBase, blackHeroSSJ1, blackHeroSSJ2, blackHeroSSJ3, blackHeroSSJ4, blackHeroGod, blackHeroRose, blackHeroSign, blackHeroUltra;
 
-    // HERO CHARACTERS FOR SHOP
+    // HERO CHARACTERS THAT FIGHT IN THEIR UPGRADED FORMS
     public GameObject gokuHeSSJ1, gokuHeSSJ2, gokuHeSSJ3, gokuHeSSJ4, gokuHeGod, gokuHeBlue, gokuHeSign, gokuHeUltra;
 
     public GameObject gohanHeSSJ1, gohanHeSSJ2, gohanHeSSJ3, gohanHeSSJ4, gohanHeGod, gohanHeBlue, gohanHeSign, gohanHeUltra;
