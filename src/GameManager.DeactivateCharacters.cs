@@ -922,9 +922,9 @@ public partial class GameManager : MonoBehaviour
      setAttackAfterFlyBack = false;
      
 
-     // These static flags are only raised here. The beam, bullet, coin and particle controllers
-     // read them to remove whatever is left from the bout. Any object spawned before those
-     // controllers check the flags is covered by the same signal.
+     // These static flags, also raised by StopGameScreen, tell the beam, bullet, coin and
+     // particle controllers to remove whatever is left from the bout. Any object spawned before
+     // those controllers check the flags is covered by the same signal.
      KamehaController.kamehaDestroyed = true;
      BulletController.destroyBullet = true;
             
